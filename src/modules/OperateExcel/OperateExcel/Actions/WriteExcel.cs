@@ -34,7 +34,7 @@ namespace Robin.Modules.OperateExcel.Actions
                     filePath = System.IO.Path.GetFullPath(fileDialog.FileName);
                     string directoryPath = System.IO.Path.GetDirectoryName(filePath);
                     string exportName = "export.xlsx";
-                    exportPath = directoryPath + "\\" + exportName;
+                    exportPath = System.IO.Path.Combine(directoryPath, exportName);
                 }
                 IWorkbook workbook = WorkbookFactory.Create(filePath);
                 ISheet sheet = workbook.GetSheetAt(0);
