@@ -24,7 +24,7 @@ pick "$dir/in.xlsx" Return
 grep -q "IsOk: True" "$dir/out" && unzip -p "$dir/export.xlsx" xl/sharedStrings.xml | grep -q ">test<"
 check 'a picked workbook gets export.xlsx beside it'
 pick "" Escape
-grep -q Exception "$dir/out" && ! grep -q IsOk "$dir/out"
-check 'no file picked throws'
+grep -q "IsOk: False" "$dir/out"
+check 'a cancelled dialog ends with IsOk False'
 echo "$pass passed, $fail failed"
 [ "$fail" = 0 ]

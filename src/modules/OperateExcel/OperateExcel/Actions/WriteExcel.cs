@@ -36,6 +36,10 @@ namespace Robin.Modules.OperateExcel.Actions
                     string exportName = "export.xlsx";
                     exportPath = System.IO.Path.Combine(directoryPath, exportName);
                 }
+                else
+                {
+                    return;
+                }
                 IWorkbook workbook = WorkbookFactory.Create(filePath);
                 ISheet sheet = workbook.GetSheetAt(0);
                 IRow headerrow = sheet.CreateRow(0);
